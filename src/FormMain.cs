@@ -650,7 +650,10 @@ namespace dummyReader
         {
             DBInit();
             if (!DBConnect())
+            {
+                errMsg = "Could not connect to database.";
                 return;
+            }
 
             try
             {
