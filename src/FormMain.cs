@@ -539,7 +539,7 @@ namespace dummyReader
 
             for (int i = 0; i < gridMailbox.Rows.Count-1; i++)
             {
-                if (((string)gridMailbox[0, i].Value).Length == 0)
+                if (Convert.ToString(gridMailbox[0, i].Value).Length == 0)
                     continue;
 
                 string address = (string)gridMailbox[0, i].Value;
@@ -605,7 +605,7 @@ namespace dummyReader
                 mailaddresses.Clear();
                 for (int i = 0; i < gridMailbox.Rows.Count-1; i++)
                 {
-                    if (((string)gridMailbox[0, i].Value).Length == 0)
+                    if (Convert.ToString(gridMailbox[0, i].Value).Length == 0)
                         continue;
 
                     string address = (string)gridMailbox[0, i].Value;
@@ -722,10 +722,10 @@ namespace dummyReader
                 foreach (KeyValuePair<string, string> pair in data)
                 {
                     if (!reds.ContainsKey(pair.Key))
-                        message += string.Format("{0}:{1}\n\r", pair.Key, pair.Value);
+                        message += string.Format("{0}:{1}\r\n", pair.Key, pair.Value);
                     else
                         if (reds[pair.Key] != pair.Value)
-                            message += string.Format("{0}:{1}\n\r", pair.Key, pair.Value);
+                            message += string.Format("{0}:{1}\r\n", pair.Key, pair.Value);
                 }
             }
 
@@ -841,7 +841,7 @@ namespace dummyReader
                 List<string> mailaddresses = new List<string>();
                 for (int i = 0; i < gridMailbox.Rows.Count-1; i++)
                 {
-                    if (((string)gridMailbox[0, i].Value).Length == 0)
+                    if (Convert.ToString(gridMailbox[0, i].Value).Length == 0)
                         continue;
 
                     string address = (string)gridMailbox[0, i].Value;
@@ -852,12 +852,13 @@ namespace dummyReader
                 }
 
                 SendEmail(mailaddresses, "Agent Status Email Notifier Test", "This is just a test", true);
-                Cursor = Cursors.Default;
             }
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
             }
+
+            Cursor = Cursors.Default;
         }
 
         /// <summary>
@@ -900,7 +901,9 @@ namespace dummyReader
                     smtp.UseDefaultCredentials = true;
 
                 smtp.EnableSsl = smtpUseSSL;
-                smtp.Send(mail);
+                using (mail)
+                using (smtp)
+                    smtp.Send(mail);
                 if (showMessage)
                 {
                     MessageBox.Show("Success: Email Sent");

@@ -43,7 +43,8 @@ namespace dummyReader.Tests
             Sql("superticker", "INSERT INTO utility_status VALUES (@p0, @p1, 'R', NOW(), NOW() + INTERVAL 1 HOUR)", "Alpha", "down");
             Sql("superticker", "INSERT INTO utility_status VALUES (@p0, @p1, 'G', NOW(), NOW() + INTERVAL 1 HOUR)", "Bravo", "fine");
             Sql("superticker", "INSERT INTO utility_status VALUES (@p0, @p1, 'G', NOW() - INTERVAL 2 HOUR, NOW() - INTERVAL 1 HOUR)", "Charlie", "late");
-            FormMain form = Open("ops@example.com");
+            // The empty row is one whose address was typed and then cleared.
+            FormMain form = Open("ops@example.com", null);
             Click(form, "radButtonPlayPause");
 
             string mail = ReadNow(form);
@@ -180,6 +181,7 @@ namespace dummyReader.Tests
             Assert.Equal("Alpha", form.Text);
             Find(form, "textBoxSMTPServer").Text = "mail.example.com";
             ((DataGridView)Find(form, "gridMailbox")).Rows.Add("ops@example.com");
+            ((DataGridView)Find(form, "gridMailbox")).Rows.Add();
 
             Assert.Empty(Answer(() =>
             {
