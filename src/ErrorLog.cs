@@ -9,7 +9,7 @@ namespace ReaderUtils
     }
 
     /// <summary>
-    /// Appends one line a message to dummyReader.log beside the program. The background workers
+    /// Appends each message as one line to dummyReader.log beside the program. The background workers
     /// log too, so the write is locked.
     /// </summary>
     public static class ErrorLog
