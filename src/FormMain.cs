@@ -807,21 +807,20 @@ namespace dummyReader
             {
                 ICollection<FlowPreferenceItem> prefs = fc.GetPreferences();
 
-                // These locals shadow the properties of the same names. The settings change only
-                // when the PerformClick below runs the test handler, which copies the text boxes
-                // into them.
-                string MySQLServer = prefs.GetValue("DBLocation");
-                string DatabaseName = prefs.GetValue("DBName");
-                int MySQLPort = 3306;
+                // The settings change only when the PerformClick below runs the test handler,
+                // which copies the text boxes into them.
+                string server = prefs.GetValue("DBLocation");
+                string databaseName = prefs.GetValue("DBName");
+                int port = 3306;
                 string portString = prefs.GetValue("DBPort");
 
                 // Server and database name must both be non-empty and DBPort must parse as an int.
                 // Otherwise nothing is filled in.
-                if (MySQLServer.Length > 0 && DatabaseName.Length > 0 && int.TryParse(portString, out MySQLPort))
+                if (server.Length > 0 && databaseName.Length > 0 && int.TryParse(portString, out port))
                 {
-                    textBoxMysqlServer.Text = MySQLServer;
-                    textBoxMysqlDatabase.Text = DatabaseName;
-                    numericUpDownMySQLPort.Value = MySQLPort;
+                    textBoxMysqlServer.Text = server;
+                    textBoxMysqlDatabase.Text = databaseName;
+                    numericUpDownMySQLPort.Value = port;
                     radButtonTestDBConnect.PerformClick();
                 }
                 else
