@@ -13,15 +13,15 @@ using Xunit;
 namespace dummyReader.Tests
 {
     /// <summary>
-    /// Each job as a user runs it, against the stand-ins that stubs/start.sh starts.
+    /// Each task of the windows as a user does it, against the stand-ins that stubs/start.sh starts.
     /// </summary>
-    public class JobTests : IDisposable
+    public class FormTests : IDisposable
     {
         private const string Password = "<db-password>";
         private const string MailLog = "/tmp/dummyReader-mail.log";
         private static readonly string ErrorLogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dummyReader.log");
 
-        public JobTests()
+        public FormTests()
         {
             // The workers' completion handlers come back to this thread, as in the program.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
